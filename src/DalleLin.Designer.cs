@@ -61,6 +61,16 @@ namespace DalleLin
             Color[,] _ColorMatrix;
 
             private Color _SelectedColor;
+            public DalleLin()
+                : base()
+            {
+                InitializeComponent();
+                CreateColorMatrix();
+                // A light amber look for a hovered box or row, framed in light blue on the "More colors..." row.
+                _itemToolItemSelectedColors = new GradientItemColor(GetColor(255, 250, 230), GetColor(255, 240, 200), GetColor(255, 230, 170), GetColor(255, 244, 210), GetColor(255, 247, 222), GetColor(255, 236, 190), GetColor(255, 224, 150), GetColor(255, 240, 196), GetColor(222, 180, 90), GetColor(200, 150, 60));
+                _itemContextItemEnabledColors = new GradientItemColor(GetColor(250, 252, 255), GetColor(236, 244, 252), GetColor(220, 234, 250), GetColor(236, 244, 252), GetColor(242, 248, 255), GetColor(228, 238, 250), GetColor(214, 228, 246), GetColor(230, 240, 252), GetColor(150, 180, 220), GetColor(110, 150, 200));
+            }
+
             private void InitializeComponent()
             {
                 this.SuspendLayout();
@@ -266,7 +276,7 @@ namespace DalleLin
                     DrawGradientBack(graphics, rect, _itemToolItemSelectedColors);
                     DrawGradientBorder(graphics, rect, _itemContextItemEnabledColors);
                     graphics.DrawImage(My.Resources.Resources.ColorPalette, 2, 126);
-                    graphics.DrawString("More colors..", _Font, new SolidBrush(Color.Navy), 20, 127);
+                    graphics.DrawString("More colors...", _Font, new SolidBrush(Color.Navy), 20, 127);
                 }
             }
 
@@ -415,7 +425,7 @@ namespace DalleLin
                 {
                     y = 0;
                 }
-                else if (mouseLocation.Y >= 32 & mouseLocation.Y <= 92)
+                else if (mouseLocation.Y >= 32 & mouseLocation.Y < 92)
                 {
                     y = Convert.ToInt16((mouseLocation.Y - 32) / 12 + 1);
                 }
