@@ -53,13 +53,18 @@ namespace DalleLin.Tests
             return helper;
         }
 
-        // The palette is a private part of the popup; the mouse reaches it through its own handlers.
+        // The palette and the dialog's colour boxes are private parts; input reaches them through their own handlers.
+        private static void Raise(Control control, string handler, EventArgs e)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
         private static void Mouse(Control palette, int x, int y, bool click)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-            typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(palette, new object[] { e });
+            Raise(palette, "OnMouseMove", e);
             if (click)
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(palette, new object[] { e });
+                Raise(palette, "OnMouseClick", e);
         }
 
         private static Bitmap Paint(Control control)
@@ -153,7 +158,7 @@ namespace DalleLin.Tests
                 openBehind = helper.Visible;
                 // The second base colour of the dialog's second row: yellow.
                 Control yellow = dialog.Controls.OfType<Control>().Single(control => control.GetType().Name == "BaseColorControl").Controls.Cast<Control>().Single(control => control.Location == new Point(25, 38));
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(yellow, new object[] { EventArgs.Empty });
+                Raise(yellow, "OnClick", EventArgs.Empty);
                 dialog.Controls.OfType<Button>().Single(button => button.Text == answer).PerformClick();
             };
             timer.Start();
