@@ -205,13 +205,13 @@ namespace DalleLin
 
             private void DrawBorder(Graphics graphics)
             {
-                graphics.DrawRectangle(new Pen(Color.LightGray), 0, 0, 154, 144);
+                graphics.DrawRectangle(Pens.LightGray, 0, 0, 154, 144);
             }
 
             private void DrawTexts(Graphics graphics, Font font)
             {
-                graphics.DrawString("Theme colors", font, new SolidBrush(Color.Navy), 1, 1);
-                graphics.DrawString("Standard colors", font, new SolidBrush(Color.Navy), 1, 96);
+                graphics.DrawString("Theme colors", font, Brushes.Navy, 1, 1);
+                graphics.DrawString("Standard colors", font, Brushes.Navy, 1, 96);
             }
 
             private void DrawColorBoxes(Graphics graphics)
@@ -223,7 +223,7 @@ namespace DalleLin
                 }
                 for (short i = 0; i <= 9; i++)
                 {
-                    graphics.DrawRectangle(new Pen(Color.Gray), i * 15 + 3, 32, 12, 60);
+                    graphics.DrawRectangle(Pens.Gray, i * 15 + 3, 32, 12, 60);
                 }
                 DrawColorBelt(graphics, 6, 112, true);
             }
@@ -238,9 +238,12 @@ namespace DalleLin
 
             private void DrawColorBox(Graphics graphics, Color color, Point location, bool border)
             {
-                graphics.FillRectangle(new SolidBrush(color), new Rectangle(location, this._ColorBoxSize));
+                using (SolidBrush brush = new SolidBrush(color))
+                {
+                    graphics.FillRectangle(brush, new Rectangle(location, this._ColorBoxSize));
+                }
                 if (border)
-                    graphics.DrawRectangle(new Pen(Color.LightGray), new Rectangle(location, this._ColorBoxSize));
+                    graphics.DrawRectangle(Pens.LightGray, new Rectangle(location, this._ColorBoxSize));
 
             }
 
@@ -260,15 +263,15 @@ namespace DalleLin
                     Rectangle rect = new Rectangle(location.X - 1, location.Y - 1, 14, 14);
 
                     DrawGradientBorder(graphics, rect, _itemToolItemSelectedColors);
-                    graphics.DrawRectangle(new Pen(Color.White), new Rectangle(location, this._ColorBoxSize));
-                    graphics.DrawRectangle(new Pen(Color.OrangeRed), location.X - 1, location.Y - 1, 14, 14);
+                    graphics.DrawRectangle(Pens.White, new Rectangle(location, this._ColorBoxSize));
+                    graphics.DrawRectangle(Pens.OrangeRed, location.X - 1, location.Y - 1, 14, 14);
                 }
             }
 
             private void DrawPalette(Graphics graphics)
             {
                 graphics.DrawImage(My.Resources.Resources.ColorPalette, 2, 126);
-                graphics.DrawString("More colors...", _Font, new SolidBrush(Color.Navy), 20, 127);
+                graphics.DrawString("More colors...", _Font, Brushes.Navy, 20, 127);
 
                 if (_IsPaletteSelectedG)
                 {
@@ -276,7 +279,7 @@ namespace DalleLin
                     DrawGradientBack(graphics, rect, _itemToolItemSelectedColors);
                     DrawGradientBorder(graphics, rect, _itemContextItemEnabledColors);
                     graphics.DrawImage(My.Resources.Resources.ColorPalette, 2, 126);
-                    graphics.DrawString("More colors...", _Font, new SolidBrush(Color.Navy), 20, 127);
+                    graphics.DrawString("More colors...", _Font, Brushes.Navy, 20, 127);
                 }
             }
 

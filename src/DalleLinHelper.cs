@@ -65,8 +65,11 @@ namespace DalleLin
         private void DalleLin_SelectedColorChanged(object sender, EventArgs e)
         {
             SelectedColor = DalleLin1.SelectedColor;
-            _MBButton.PickedColor=SelectedColor;
-            _MBButton.Refresh();
+            if (_MBButton != null)
+            {
+                _MBButton.PickedColor=SelectedColor;
+                _MBButton.Refresh();
+            }
             // Calls OnDeactivate directly so a picked colour closes the popup, the same as losing
             // focus.
             OnDeactivate(e);
@@ -81,8 +84,11 @@ namespace DalleLin
             if (colorDlg.ShowDialog() == DialogResult.OK)
             {
                 SelectedColor = colorDlg.Color;
-            _MBButton.PickedColor = SelectedColor;
-                _MBButton.Refresh();
+                if (_MBButton != null)
+                {
+                    _MBButton.PickedColor = SelectedColor;
+                    _MBButton.Refresh();
+                }
             }
             _IsFreez = false;
             OnDeactivate(e);

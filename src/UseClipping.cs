@@ -22,6 +22,7 @@ namespace DalleLin
 				if (disposing)
 				{
 					_g.Clip = _old;
+					_old.Dispose();
 				}
 			}
 			this.disposedValue = true;
@@ -47,6 +48,7 @@ namespace DalleLin
 			Region a = _old.Clone();
 			a.Intersect(path);
 			_g.Clip = a;
+			a.Dispose();
 		}
 
 		public UseClipping(Graphics g, Region region)
@@ -57,6 +59,7 @@ namespace DalleLin
 			Region a = _old.Clone();
 			a.Intersect(region);
 			_g.Clip = a;
+			a.Dispose();
 		}
 
 	}

@@ -127,6 +127,16 @@ namespace DalleLin.Tests
             {
                 Assert.Equal(_Button.PickedColor.ToArgb(), bitmap.GetPixel(_Button.Width / 2, _Button.Height - 6).ToArgb());
             }
+
+            // A popup made without a button keeps the pick for its own caller.
+            using (DalleLinHelper alone = new DalleLinHelper())
+            {
+                alone.Show();
+                Mouse(alone.Controls[0], 20, 91, true);
+
+                Assert.Equal(Color.FromArgb(30, 30, 30), alone.SelectedColor);
+                Assert.False(alone.Visible);
+            }
         }
 
         [Fact]
