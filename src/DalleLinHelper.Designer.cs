@@ -65,7 +65,7 @@ namespace DalleLin
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler eventHandler = DalleLin_ColorPalleteSelected;
+				EventHandler eventHandler = DalleLin_ColorPaletteSelected;
 				EventHandler eventHandler1 = DalleLin_SelectedColorChanged;
 				if (_DalleLin1 != null) {
 					_DalleLin1.ColorPaletteSelected -= eventHandler;

@@ -7,8 +7,8 @@ namespace DalleLin
     public partial class DalleLinHelper : Form
     {
         private Control _Parent;
-        private DalleLinButton _MBButton;
-        private bool _IsFreez;
+        private DalleLinButton _OwnerButton;
+        private bool _IsFrozen;
         private Color _SelectedColor;
         public DalleLinHelper()
             : base()
@@ -17,14 +17,14 @@ namespace DalleLin
             InitializeComponent();
         }
 
-        public DalleLinHelper(DalleLinButton MBButton)
+        public DalleLinHelper(DalleLinButton OwnerButton)
             : base()
         {
             _SelectedColor = Color.Black;
             InitializeComponent();
             // The colour handlers write to this button, so this constructor is the one to use when
             // picks must reach a button.
-            _MBButton=MBButton;
+            _OwnerButton=OwnerButton;
         }
 
 
@@ -52,7 +52,7 @@ namespace DalleLin
 
         protected override void OnDeactivate(EventArgs e)
         {
-            if (!_IsFreez)
+            if (!_IsFrozen)
                 this.Hide();
         }
 
@@ -65,32 +65,32 @@ namespace DalleLin
         private void DalleLin_SelectedColorChanged(object sender, EventArgs e)
         {
             SelectedColor = DalleLin1.SelectedColor;
-            if (_MBButton != null)
+            if (_OwnerButton != null)
             {
-                _MBButton.PickedColor=SelectedColor;
-                _MBButton.Refresh();
+                _OwnerButton.PickedColor=SelectedColor;
+                _OwnerButton.Refresh();
             }
             // Calls OnDeactivate directly so a picked colour closes the popup, the same as losing
             // focus.
             OnDeactivate(e);
         }
 
-        private void DalleLin_ColorPalleteSelected(object sender, EventArgs e)
+        private void DalleLin_ColorPaletteSelected(object sender, EventArgs e)
         {
             // Raised so OnDeactivate leaves the popup open while the modal ColorDialog takes focus
             // away; cleared afterwards so the closing call below can hide it.
-            _IsFreez = true;
+            _IsFrozen = true;
             ColorDialog colorDlg = new ColorDialog();
             if (colorDlg.ShowDialog() == DialogResult.OK)
             {
                 SelectedColor = colorDlg.Color;
-                if (_MBButton != null)
+                if (_OwnerButton != null)
                 {
-                    _MBButton.PickedColor = SelectedColor;
-                    _MBButton.Refresh();
+                    _OwnerButton.PickedColor = SelectedColor;
+                    _OwnerButton.Refresh();
                 }
             }
-            _IsFreez = false;
+            _IsFrozen = false;
             OnDeactivate(e);
         }
     }
