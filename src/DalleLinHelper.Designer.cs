@@ -65,16 +65,14 @@ namespace DalleLin
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler eventHandler = DalleLin_ColorPaletteSelected;
-				EventHandler eventHandler1 = DalleLin_SelectedColorChanged;
 				if (_DalleLin1 != null) {
-					_DalleLin1.ColorPaletteSelected -= eventHandler;
-					_DalleLin1.SelectedColorChanged -= eventHandler1;
+					_DalleLin1.ColorPaletteSelected -= DalleLin_ColorPaletteSelected;
+					_DalleLin1.SelectedColorChanged -= DalleLin_SelectedColorChanged;
 				}
 				_DalleLin1 = value;
 				if (_DalleLin1 != null) {
-					_DalleLin1.ColorPaletteSelected += eventHandler;
-					_DalleLin1.SelectedColorChanged += eventHandler1;
+					_DalleLin1.ColorPaletteSelected += DalleLin_ColorPaletteSelected;
+					_DalleLin1.SelectedColorChanged += DalleLin_SelectedColorChanged;
 				}
 			}
 		}
