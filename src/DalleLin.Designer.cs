@@ -57,7 +57,7 @@ namespace DalleLin
 
             Point _SelectedBox = new Point(-1, -1);
 
-            bool _IsPaletteSelectedG = false;
+            bool _IsPaletteSelected = false;
             Color[,] _ColorMatrix;
 
             private Color _SelectedColor;
@@ -126,14 +126,14 @@ namespace DalleLin
             protected override void OnMouseLeave(EventArgs e)
             {
                 base.OnMouseLeave(e);
-                _IsPaletteSelectedG = false;
+                _IsPaletteSelected = false;
                 Invalidate();
             }
 
             protected override void OnMouseClick(MouseEventArgs e)
             {
                 base.OnMouseClick(e);
-                if (_IsPaletteSelectedG)
+                if (_IsPaletteSelected)
                 {
                     if (ColorPaletteSelectedEvent != null)
                     {
@@ -273,7 +273,7 @@ namespace DalleLin
                 graphics.DrawImage(My.Resources.Resources.ColorPalette, 2, 126);
                 graphics.DrawString("More colors...", _Font, Brushes.Navy, 20, 127);
 
-                if (_IsPaletteSelectedG)
+                if (_IsPaletteSelected)
                 {
                     Rectangle rect = new Rectangle(0, 125, Width - 5, 18);
                     DrawGradientBack(graphics, rect, _itemToolItemSelectedColors);
@@ -420,10 +420,10 @@ namespace DalleLin
 
             private Point GetSelectedBox(Point mouseLocation)
             {
-                bool ispaletteSelected;
+                bool isPaletteSelected;
                 short y = -1;
                 short x = -1;
-                ispaletteSelected = false;
+                isPaletteSelected = false;
                 if (mouseLocation.Y >= 16 & mouseLocation.Y <= 28)
                 {
                     y = 0;
@@ -438,11 +438,11 @@ namespace DalleLin
                 }
                 else if (mouseLocation.Y > 124)
                 {
-                    ispaletteSelected = true;
+                    isPaletteSelected = true;
                 }
                 else
                 {
-                    ispaletteSelected = false;
+                    isPaletteSelected = false;
                 }
 
                 short xLeft = Convert.ToInt16((mouseLocation.X - 3) % 15);
@@ -452,7 +452,7 @@ namespace DalleLin
                     x = Convert.ToInt16((mouseLocation.X - 3) / 15);
                     if (x >= 10) x = -1;
                 }
-                _IsPaletteSelectedG = ispaletteSelected;
+                _IsPaletteSelected = isPaletteSelected;
                 return new Point(x, y);
             }
 
