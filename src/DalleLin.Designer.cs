@@ -41,7 +41,7 @@ namespace DalleLin
                 }
             }
 
-            Size _ColorBoxSize = new Size(12, 12);
+            Size _ColorBoxSize = new Size(_ColorBoxUnit, _ColorBoxUnit);
 
             const short _ColorBoxUnit = 12;
             const short _ColorBoxMarginX = 3;
@@ -216,23 +216,23 @@ namespace DalleLin
 
             private void DrawColorBoxes(Graphics graphics)
             {
-                DrawColorBelt(graphics, 0, 16, true);
+                DrawColorBelt(graphics, 0, _TopBoxMargin1, true);
                 for (short j = 1; j <= 5; j++)
                 {
-                    DrawColorBelt(graphics, j, (short)((j - 1) * 12 + 32), false);
+                    DrawColorBelt(graphics, j, (short)((j - 1) * _ColorBoxUnit + _TopBoxMargin2), false);
                 }
                 for (short i = 0; i <= 9; i++)
                 {
-                    graphics.DrawRectangle(Pens.Gray, i * 15 + 3, 32, 12, 60);
+                    graphics.DrawRectangle(Pens.Gray, i * 15 + _ColorBoxMarginX, _TopBoxMargin2, _ColorBoxUnit, 60);
                 }
-                DrawColorBelt(graphics, 6, 112, true);
+                DrawColorBelt(graphics, 6, _TopBoxMargin3, true);
             }
 
             private void DrawColorBelt(Graphics graphics, short no, short yOffSet, bool border)
             {
                 for (short i = 0; i <= 9; i++)
                 {
-                    DrawColorBox(graphics, _ColorMatrix[i, no], new Point(i * 15 + 3, yOffSet), border);
+                    DrawColorBox(graphics, _ColorMatrix[i, no], new Point(i * 15 + _ColorBoxMarginX, yOffSet), border);
                 }
             }
 
@@ -252,13 +252,13 @@ namespace DalleLin
                 if (_SelectedBox.X > -1 & _SelectedBox.Y > -1)
                 {
                     Point location = new Point(0, 0);
-                    location.X = _SelectedBox.X * 15 + 3;
+                    location.X = _SelectedBox.X * 15 + _ColorBoxMarginX;
                     if (_SelectedBox.Y == 0)
-                        location.Y = 16;
+                        location.Y = _TopBoxMargin1;
                     else if (_SelectedBox.Y == 6)
-                        location.Y = 112;
+                        location.Y = _TopBoxMargin3;
                     else
-                        location.Y = 32 + (_SelectedBox.Y - 1) * 12;
+                        location.Y = _TopBoxMargin2 + (_SelectedBox.Y - 1) * _ColorBoxUnit;
 
                     Rectangle rect = new Rectangle(location.X - 1, location.Y - 1, 14, 14);
 
@@ -424,15 +424,15 @@ namespace DalleLin
                 short y = -1;
                 short x = -1;
                 isPaletteSelected = false;
-                if (mouseLocation.Y >= 16 & mouseLocation.Y <= 28)
+                if (mouseLocation.Y >= _TopBoxMargin1 & mouseLocation.Y <= 28)
                 {
                     y = 0;
                 }
-                else if (mouseLocation.Y >= 32 & mouseLocation.Y < 92)
+                else if (mouseLocation.Y >= _TopBoxMargin2 & mouseLocation.Y < 92)
                 {
-                    y = Convert.ToInt16((mouseLocation.Y - 32) / 12 + 1);
+                    y = Convert.ToInt16((mouseLocation.Y - _TopBoxMargin2) / _ColorBoxUnit + 1);
                 }
-                else if (mouseLocation.Y >= 112 & mouseLocation.Y <= 124)
+                else if (mouseLocation.Y >= _TopBoxMargin3 & mouseLocation.Y <= 124)
                 {
                     y = 6;
                 }
@@ -445,12 +445,12 @@ namespace DalleLin
                     isPaletteSelected = false;
                 }
 
-                short xLeft = Convert.ToInt16((mouseLocation.X - 3) % 15);
+                short xLeft = Convert.ToInt16((mouseLocation.X - _ColorBoxMarginX) % 15);
 
-                if (xLeft >= 0 & xLeft <= 12)
+                if (xLeft >= 0 & xLeft <= _ColorBoxUnit)
                 {
-                    x = Convert.ToInt16((mouseLocation.X - 3) / 15);
-                    if (x >= 10) x = -1;
+                    x = Convert.ToInt16((mouseLocation.X - _ColorBoxMarginX) / 15);
+                    if (x >= _ColorMatrixX) x = -1;
                 }
                 _IsPaletteSelected = isPaletteSelected;
                 return new Point(x, y);
