@@ -45,10 +45,10 @@ namespace DalleLin
 			_old = g.Clip;
 			// Cloned because Intersect changes the region in place; the saved region must stay
 			// untouched for restoring.
-			Region a = _old.Clone();
-			a.Intersect(path);
-			_g.Clip = a;
-			a.Dispose();
+			Region clip = _old.Clone();
+			clip.Intersect(path);
+			_g.Clip = clip;
+			clip.Dispose();
 		}
 
 		public UseClipping(Graphics g, Region region)
@@ -56,10 +56,10 @@ namespace DalleLin
 			this.disposedValue = false;
 			_g = g;
 			_old = g.Clip;
-			Region a = _old.Clone();
-			a.Intersect(region);
-			_g.Clip = a;
-			a.Dispose();
+			Region clip = _old.Clone();
+			clip.Intersect(region);
+			_g.Clip = clip;
+			clip.Dispose();
 		}
 
 	}
